@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="AlneDex.Web.Admin.MvcApplication" Language="C#" %>
