@@ -99,8 +99,9 @@ namespace AlneDex.Web.Admin.Tests
 		[Fact]
 		public void FirstMatchingRouteWins()
 		{
-			Assert.Same(expected: RouteTable.Routes["UserMergedSearch"], actual: Resolve(url: "Users/Profile/Show/7").Route);
-			AssertRoute(data: Resolve(url: "Users/Profile/Show/7"), area: "Users", controller: "Profile", action: "Show", @namespace: "AlneDex.Mvc.Community.Categories.Controllers");
+			RouteData users = Resolve(url: "Users/Profile/Show/7");
+			Assert.Same(expected: RouteTable.Routes["UserMergedSearch"], actual: users.Route);
+			AssertRoute(data: users, area: "Users", controller: "Profile", action: "Show", @namespace: "AlneDex.Mvc.Community.Categories.Controllers");
 			Assert.Same(expected: RouteTable.Routes["Common1"], actual: Resolve(url: "Common/LocationEdit/Save").Route);
 		}
 

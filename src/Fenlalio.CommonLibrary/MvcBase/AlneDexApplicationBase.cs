@@ -20,9 +20,11 @@ namespace Fenlalio.CommonLibrary.MvcBase
 
 			foreach (string company in companies.Split(','))
 			{
-				if (company.Trim().Length > 0)
+				string name = company.Trim();
+
+				if (name.Length > 0)
 				{
-					Companies.Add(item: company.Trim());
+					Companies.Add(item: name);
 				}
 			}
 
