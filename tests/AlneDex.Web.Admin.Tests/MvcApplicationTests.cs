@@ -66,7 +66,7 @@ namespace AlneDex.Web.Admin.Tests
 		}
 		#endregion
 
-		#region Jobs
+		#region Routes and companies
 		[Fact]
 		public void StartRegistersTheSiteRoutes()
 		{
